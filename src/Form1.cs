@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -10,6 +11,9 @@ class Module
         [System.Security.SuppressUnmanagedCodeSecurity()]
         public static extern UInt32 _WinMainCRTStartup();
 
+        [STAThread]
+        static unsafe int Main() { return WinMain(null, null, null, 0); }
+
         public static unsafe int WinMain(
             HINSTANCE__ *hInstance, 
             HINSTANCE__ *hPrevInstance, 
@@ -18,12 +22,14 @@ class Module
         {
                 // The thread must be single-threaded apartment before any form is created, because
                 // Windows Forms needs it for clipboard, drag-and-drop and common dialogs.
+                if (Thread.CurrentThread.GetApartmentState() != ApartmentState.STA)
                 Thread.CurrentThread.ApartmentState = ApartmentState.STA; 
         System.Windows.Forms.Application.Run(new DemoStarter.Form1());
      return 0;
         }
 }
 
+struct HINSTANCE__ { int unused; }
  
 namespace DemoStarter
 {
@@ -74,6 +80,49 @@ namespace DemoStarter
      
 
 	
+
+	private void InitializeComponent()
+	{
+		this.groupBox1 = new GroupBox();
+		this.comboBoxResolution = new ComboBox();
+		this.checkBoxFullscreen = new CheckBox();
+		this.checkBoxMusic = new CheckBox();
+		this.checkBoxFoilage = new CheckBox();
+		this.checkBoxFog = new CheckBox();
+		this.checkBoxMultitex = new CheckBox();
+		this.checkBoxDebug = new CheckBox();
+		this.label1 = new Label();
+		this.trackBarLOD = new TrackBar();
+		this.buttonRun = new Button();
+		this.buttonExit = new Button();
+		this.groupBox1.Controls.AddRange(new Control[] { this.comboBoxResolution, this.checkBoxFullscreen, this.checkBoxMusic, this.checkBoxFoilage, this.checkBoxFog, this.checkBoxMultitex, this.checkBoxDebug, this.label1, this.trackBarLOD });
+		this.groupBox1.Location = new Point(8, 8);
+		this.groupBox1.Size = new Size(268, 176);
+		this.comboBoxResolution.Items.AddRange(new object[] { "640x480", "800x600", "1024x768" });
+		this.comboBoxResolution.Location = new Point(8, 20);
+		this.checkBoxFullscreen.Location = new Point(8, 48);
+		this.checkBoxFullscreen.Text = "Fullscreen";
+		this.checkBoxMusic.Location = new Point(136, 48);
+		this.checkBoxMusic.Text = "Music";
+		this.checkBoxFoilage.Location = new Point(8, 72);
+		this.checkBoxFoilage.Text = "Foliage";
+		this.checkBoxFog.Location = new Point(136, 72);
+		this.checkBoxFog.Text = "Fog";
+		this.checkBoxMultitex.Location = new Point(8, 96);
+		this.checkBoxMultitex.Text = "Multitexture";
+		this.checkBoxDebug.Location = new Point(136, 96);
+		this.checkBoxDebug.Text = "Debug";
+		this.label1.Location = new Point(8, 128);
+		this.label1.Text = "LOD";
+		this.trackBarLOD.Location = new Point(136, 120);
+		this.buttonRun.Location = new Point(120, 192);
+		this.buttonRun.Text = "Run";
+		this.buttonExit.Location = new Point(201, 192);
+		this.buttonExit.Text = "Exit";
+		this.buttonExit.Click += this.buttonExit_Click;
+		this.Controls.AddRange(new Control[] { this.groupBox1, this.buttonRun, this.buttonExit });
+		this.Text = "Demo Starter";
+	}
 
 	private void buttonExit_Click(object sender, System.EventArgs e)
 	{
