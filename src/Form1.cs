@@ -117,11 +117,20 @@ namespace DemoStarter
 		this.trackBarLOD.Location = new Point(136, 120);
 		this.buttonRun.Location = new Point(120, 192);
 		this.buttonRun.Text = "Run";
+		this.buttonRun.Click += this.buttonRun_Click;
 		this.buttonExit.Location = new Point(201, 192);
 		this.buttonExit.Text = "Exit";
 		this.buttonExit.Click += this.buttonExit_Click;
 		this.Controls.AddRange(new Control[] { this.groupBox1, this.buttonRun, this.buttonExit });
 		this.Text = "Demo Starter";
+	}
+
+	private void buttonRun_Click(object sender, System.EventArgs e)
+	{
+		System.Diagnostics.Process.Start("Demo.exe", comboBoxResolution.Text + " -lod " + trackBarLOD.Value
+			+ (checkBoxFullscreen.Checked ? " -fullscreen" : "") + (checkBoxMusic.Checked ? " -music" : "")
+			+ (checkBoxFoilage.Checked ? " -foliage" : "") + (checkBoxFog.Checked ? " -fog" : "")
+			+ (checkBoxMultitex.Checked ? " -multitex" : "") + (checkBoxDebug.Checked ? " -debug" : ""));
 	}
 
 	private void buttonExit_Click(object sender, System.EventArgs e)

@@ -1,4 +1,6 @@
+using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DemoStarter;
 using Xunit;
@@ -22,5 +24,19 @@ public class Form1Tests
 		var form = new Form1();
 		form.Shown += (s, e) => Get<Button>(form, "buttonExit").PerformClick();
 		Application.Run(form);
+	}
+
+	[Fact]
+	public void RunStartsDemoWithSettings()
+	{
+		File.Delete("Demo.log");
+		var form = new Form1();
+		form.Show();
+		Get<ComboBox>(form, "comboBoxResolution").SelectedIndex = 2;
+		Get<TrackBar>(form, "trackBarLOD").Value = 3;
+		Get<CheckBox>(form, "checkBoxFog").Checked = true;
+		Get<Button>(form, "buttonRun").PerformClick();
+		SpinWait.SpinUntil(() => File.Exists("Demo.log") && File.ReadAllText("Demo.log") != "", 10000);
+		Assert.Equal("1024x768 -lod 3 -fog", File.ReadAllText("Demo.log"));
 	}
 }
