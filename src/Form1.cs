@@ -23,7 +23,7 @@ class Module
                 // The thread must be single-threaded apartment before any form is created, because
                 // Windows Forms needs it for clipboard, drag-and-drop and common dialogs.
                 if (Thread.CurrentThread.GetApartmentState() != ApartmentState.STA)
-                Thread.CurrentThread.ApartmentState = ApartmentState.STA; 
+                Thread.CurrentThread.SetApartmentState(ApartmentState.STA); 
         System.Windows.Forms.Application.Run(new DemoStarter.Form1());
      return 0;
         }
