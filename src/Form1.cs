@@ -38,7 +38,7 @@ namespace DemoStarter
 		private System.Windows.Forms.GroupBox groupBox1;
 		private System.Windows.Forms.ComboBox comboBoxResolution;
 		private System.Windows.Forms.CheckBox checkBoxMusic;
-		private System.Windows.Forms.CheckBox checkBoxFoilage;
+		private System.Windows.Forms.CheckBox checkBoxFoliage;
 		private System.Windows.Forms.Button buttonRun;
 		private System.Windows.Forms.Button buttonExit;
 		private System.Windows.Forms.CheckBox checkBoxFullscreen;
@@ -87,7 +87,7 @@ namespace DemoStarter
 		this.comboBoxResolution = new ComboBox();
 		this.checkBoxFullscreen = new CheckBox();
 		this.checkBoxMusic = new CheckBox();
-		this.checkBoxFoilage = new CheckBox();
+		this.checkBoxFoliage = new CheckBox();
 		this.checkBoxFog = new CheckBox();
 		this.checkBoxMultitex = new CheckBox();
 		this.checkBoxDebug = new CheckBox();
@@ -95,7 +95,7 @@ namespace DemoStarter
 		this.trackBarLOD = new TrackBar();
 		this.buttonRun = new Button();
 		this.buttonExit = new Button();
-		this.groupBox1.Controls.AddRange(new Control[] { this.comboBoxResolution, this.checkBoxFullscreen, this.checkBoxMusic, this.checkBoxFoilage, this.checkBoxFog, this.checkBoxMultitex, this.checkBoxDebug, this.label1, this.trackBarLOD });
+		this.groupBox1.Controls.AddRange(new Control[] { this.comboBoxResolution, this.checkBoxFullscreen, this.checkBoxMusic, this.checkBoxFoliage, this.checkBoxFog, this.checkBoxMultitex, this.checkBoxDebug, this.label1, this.trackBarLOD });
 		this.groupBox1.Location = new Point(8, 8);
 		this.groupBox1.Size = new Size(268, 176);
 		this.comboBoxResolution.Items.AddRange(new object[] { "640x480", "800x600", "1024x768" });
@@ -104,8 +104,8 @@ namespace DemoStarter
 		this.checkBoxFullscreen.Text = "Fullscreen";
 		this.checkBoxMusic.Location = new Point(136, 48);
 		this.checkBoxMusic.Text = "Music";
-		this.checkBoxFoilage.Location = new Point(8, 72);
-		this.checkBoxFoilage.Text = "Foliage";
+		this.checkBoxFoliage.Location = new Point(8, 72);
+		this.checkBoxFoliage.Text = "Foliage";
 		this.checkBoxFog.Location = new Point(136, 72);
 		this.checkBoxFog.Text = "Fog";
 		this.checkBoxMultitex.Location = new Point(8, 96);
@@ -129,7 +129,7 @@ namespace DemoStarter
 	{
 		System.Diagnostics.Process.Start("Demo.exe", comboBoxResolution.Text + " -lod " + trackBarLOD.Value
 			+ (checkBoxFullscreen.Checked ? " -fullscreen" : "") + (checkBoxMusic.Checked ? " -music" : "")
-			+ (checkBoxFoilage.Checked ? " -foliage" : "") + (checkBoxFog.Checked ? " -fog" : "")
+			+ (checkBoxFoliage.Checked ? " -foliage" : "") + (checkBoxFog.Checked ? " -fog" : "")
 			+ (checkBoxMultitex.Checked ? " -multitex" : "") + (checkBoxDebug.Checked ? " -debug" : ""));
 	}
 
